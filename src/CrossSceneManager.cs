@@ -17,23 +17,23 @@ public class CrossSceneManager : MonoBehaviour
         SceneManager.LoadScene(no);
     }
 
-    public void OpenaPanel(GameObject game)
+    public void OpenaPanel(GameObject panel)
     {
-        game.SetActive(true);
-        if (game.name == "VideoPlayer")
+        panel.SetActive(true);
+        if (panel.name == "VideoPlayer")
         {
             aVideo.Play();
         }
       
     }
 
-    public void CloseAPanel(GameObject game)
+    public void CloseAPanel(GameObject panel)
     {
-        if (game.name == "VideoPlayer")
+        if (panel.name == "VideoPlayer")
         {
             aVideo.Stop();
         }
-        game.SetActive(false);
+        panel.SetActive(false);
     }
 
 
